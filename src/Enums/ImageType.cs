@@ -1,0 +1,7 @@
+namespace CSharpMath.Forms.Example.Enums;
+
+public enum ImageType
+{
+    Png,
+    Jpg
+}

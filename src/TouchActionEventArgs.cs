@@ -1,0 +1,7 @@
+using System;
+
+namespace CSharpMath.Forms.Example;
+
+public class TouchActionEventArgs : EventArgs
+{
+}
