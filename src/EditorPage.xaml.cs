@@ -36,8 +36,7 @@ namespace CSharpMath.Forms.Example
         {
             // Both steps are null-conditional, so a sleep event does nothing when there is no
             // EditorView or no entry.
-            var entry = ((Content as EditorView)?.Entry);
-            entry?.Unfocus();
+            (Content as EditorView)?.Entry?.Unfocus();
         }
 		/// <summary>
 		/// ToolbarItem_Share_Jpg_Clicked exports the drawn math formula to a jpg format.
